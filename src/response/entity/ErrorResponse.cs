@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+
+namespace com.prisavik.bop.response.entity
+{
+    /// <summary>
+    /// Error details from the platform. subCode and subMessage refine code and message.
+    /// </summary>
+    public class ErrorResponse
+    {
+        public string code { get; set; }
+        public string message { get; set; }
+        public string subCode { get; set; }
+        public string subMessage { get; set; }
+        public override string ToString()
+        {
+            return JsonConvert.SerializeObject(this);
+        }
+    }
+}

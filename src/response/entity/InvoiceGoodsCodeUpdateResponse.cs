@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+using com.prisavik.bop.request.Impl.invoice.common;
+using Newtonsoft.Json;
+using com.prisavik.bop.request;
+
+namespace com.prisavik.bop.response.entity
+{
+    /// <summary>
+    /// Carries no fields of its own, the same as InvoiceGoodsCodeAddResponse.
+    /// </summary>
+    public class InvoiceGoodsCodeUpdateResponse : BopBaseResponse
+    {
+    }
+}
