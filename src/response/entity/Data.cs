@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using com.prisavik.bop.request.Impl.client;
 using Newtonsoft.Json;
 
 namespace com.prisavik.bop.response.entity
