@@ -194,15 +194,14 @@ namespace com.prisavik.bop.response.parser.impl
                 if (pros[i].PropertyType.Namespace.Equals("System.Collections.Generic"))
                 {
                     //属性名称
-                    XmlNodeList brothers = root.GetElementsByTagName(pros[i].Name);//所有兄弟节点，倒序添加节点
+                    XmlNodeList brothers = root.GetElementsByTagName(pros[i].Name);//所有兄弟节点
                     XmlNode parent = doc.CreateElement(pros[i].Name);
                     //兄弟节点全部添加给父节点
-                    for (int j = brothers.Count - 1; j > -1; j--)
+                    while (brothers.Count > 0)
                     {
-                        // AppendChild moves the node out of its old place. Reverse order keeps
-                        // indexes valid in the live list, but it also reverses the items' document
-                        // order.
-                        parent.AppendChild(brothers.Item(j));//这方法之给父亲节点一个引用，删除孩子在此处通用
+                        // AppendChild moves the node out of its old place, so the live list drops
+                        // it and the next item is always first; document order is kept.
+                        parent.AppendChild(brothers.Item(0));//这方法之给父亲节点一个引用，删除孩子在此处通用
                     }
                     //孩子节点均添加了相应父类节点后(响应父类当前节点添加到自身)
                     root.AppendChild(parent);
