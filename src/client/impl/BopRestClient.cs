@@ -176,7 +176,7 @@ namespace com.prisavik.bop.client.impl
             LOG.Info("请求报文：" + postData);
 
             //请求异步服务
-            String getReqIdUrl = appendSystemParamsToUrl(serverUrl, request.apiName, session, "asyn", null, ".");
+            String getReqIdUrl = appendSystemParamsToUrl(serverUrl, request.apiName, session, "asyn", null, postData);
             LOG.Info("请求地址：" + hideSession(getReqIdUrl, session));
             String rsp;
             try
