@@ -1,5 +1,8 @@
 using System.Net;
 using System.Net.Sockets;
+using com.prisavik.bop.client.impl;
+using com.prisavik.bop.request.impl;
+using com.prisavik.bop.response.entity;
 using Gateway;
 
 namespace com.prisavik.bop.tests
@@ -12,6 +15,11 @@ namespace com.prisavik.bop.tests
         public const string APP_KEY = "test-app";
         public const string APP_SECRET = "test-secret";
         public static readonly StubGateway gateway = start();
+
+        public static LoginResponse login()
+        {
+            return new PostLogin(gateway.url).login(new LoginRequest { client_id = APP_KEY, client_secret = APP_SECRET });
+        }
 
         private static StubGateway start()
         {
