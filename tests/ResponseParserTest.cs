@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using com.prisavik.bop.client;
 using com.prisavik.bop.response.entity;
 using com.prisavik.bop.response.parser.impl;
@@ -30,6 +31,16 @@ namespace com.prisavik.bop.tests
             Assert.Throws<BopException>(() => new XmlResposeParser<InvoiceOpenResponse>().parse(xml, "other"));
             string json = "{\"method\":\"m\",\"requestId\":\"r\",\"success\":true,\"response\":{\"invoiceNo\":\"A\"}}";
             Assert.Throws<BopException>(() => new JsonResposeParser<InvoiceOpenResponse>().parse(json, "other"));
+        }
+
+        [Fact]
+        public void xmlRepliesParsedAtOnceKeepTheirOwnMethodAndRequestId()
+        {
+            Parallel.For(0, 20000, i =>
+            {
+                string xml = "<bop_response><method>m" + i + "</method><requestId>r" + i + "</requestId><response><invoiceNo>A</invoiceNo></response></bop_response>";
+                Assert.Equal("r" + i, new XmlResposeParser<InvoiceOpenResponse>().parse(xml, "m" + i).requestId);
+            });
         }
     }
 }

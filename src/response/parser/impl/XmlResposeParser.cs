@@ -22,13 +22,13 @@ namespace com.prisavik.bop.response.parser.impl
         private static readonly string METHOD = "method";
         private static readonly string RESPONSE = "response";
         /// <summary>
-        /// These are static and shared by every parse call, so two threads parsing at once can
-        /// overwrite each other's nodes between the lookups and their later use.
+        /// These belong to one parser, and the client makes a new parser for each reply, so
+        /// threads parsing at once never share them.
         /// </summary>
-        private static String methodName;
-        private static String requestIdNum;
-        private static XmlNode methodElement;
-        private static XmlNode requestIdElement;
+        private String methodName;
+        private String requestIdNum;
+        private XmlNode methodElement;
+        private XmlNode requestIdElement;
 
         /// <summary>
         /// Any failure, including a missing method or requestId tag or a method that differs from
