@@ -123,6 +123,7 @@ namespace com.prisavik.bop.client.impl
             {
                 throw new BopException(e.Message, e);
             }
+            tryParseException(rsp);
             //解析响应结果，获取异步请求id
             String requestId = getRequestId(rsp);
 
