@@ -50,6 +50,8 @@ namespace com.prisavik.bop.tests
         {
             InvoiceOpenResponse response = client.executeAsyn<InvoiceOpenResponse>(request, token, 3000);
             Assert.Equal("044031900111", response.invoiceCode);
+            var xmlClient = new BopRestClient(TestGateway.gateway.url, TestGateway.APP_KEY, TestGateway.APP_SECRET, "xml");
+            Assert.Equal("044031900111", xmlClient.executeAsyn<InvoiceOpenResponse>(request, token, 3000).invoiceCode);
 
             var e = Assert.Throws<BopException>(() => client.executeAsyn<InvoiceOpenResponse>(request, token, 100));
             Assert.Contains("time out!", e.Message);

@@ -59,9 +59,9 @@ namespace com.prisavik.bop.response.parser.impl
                     //里面有个method，表示响应正常；里面有个错误码和错误消息表示服务端业务异常
                     if (root.GetElementsByTagName(RESPONSE).Count == 0 || "".Equals(root.GetElementsByTagName(RESPONSE).Item(0).InnerText)||"null".Equals(root.GetElementsByTagName(RESPONSE).Item(0).InnerText))
                     {
-                        // A missing body, an empty body or the literal text "null" gives a default
-                        // T with every property unset, not null.
-                        return (T)Assembly.GetExecutingAssembly().CreateInstance(typeof(T).FullName);
+                        // A missing body, an empty body or the literal text "null" gives null, as
+                        // for a JSON reply, so an async job still running is not taken as done.
+                        return null;
                     }
                     else
                     {
