@@ -35,7 +35,7 @@ namespace com.prisavik.bop.client.impl
                 // Service errors are checked before parsing, so an error reply raises instead of
                 // being parsed as a login result.
                 BopUtils.tryParseException(respStr);
-                return ((IBopResponseParser<LoginResponse>)new JsonResposeParser<LoginResponse>()).parse(respStr, loginRequest.apiName);
+                return new JsonResposeParser<LoginResponse>().parse(respStr, loginRequest.apiName);
             }
             catch (System.IO.IOException e)
             {
@@ -60,7 +60,7 @@ namespace com.prisavik.bop.client.impl
                   string respStr = WebUtils.doPost(requertUrl, ".");
                   log.Info("返回信息：" + respStr);
                   BopUtils.tryParseException(respStr);
-                return ((IBopResponseParser<LoginResponse>)new JsonResposeParser<LoginResponse>()).parse(respStr, "prisavik.oauth.token");
+                return new JsonResposeParser<LoginResponse>().parse(respStr, "prisavik.oauth.token");
             }
             catch (Exception e)
             {
