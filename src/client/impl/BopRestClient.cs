@@ -159,7 +159,7 @@ namespace com.prisavik.bop.client.impl
                         throw new BopException("system.error", "time out!");
                     }
 
-                    System.Threading.Thread.Sleep(100);
+                    System.Threading.Thread.Sleep(maxInterval);
                 }
                 catch (Exception e)
                 {
@@ -207,16 +207,13 @@ namespace com.prisavik.bop.client.impl
             String getResultUrl = appendSystemParamsToUrl(serverUrl, requestApiName, session, "result", requestId, ".");
             LOG.Info("获取结果地址：" + hideSession(getResultUrl, session));
 
-            T response;
-            string rsp = "";
             //请求异步结果
             try
             {
-                rsp = WebUtils.doPost(getResultUrl, ".");
+                string rsp = WebUtils.doPost(getResultUrl, ".");
                 LOG.Info("响应结果：" + rsp);
                 tryParseException(rsp);
-                response = getResposeParser<T>(format).parse(rsp, requestApiName);
-                return response;
+                return getResposeParser<T>(format).parse(rsp, requestApiName);
             }
             catch (Exception e)
             {
