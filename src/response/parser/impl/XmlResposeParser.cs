@@ -86,7 +86,7 @@ namespace com.prisavik.bop.response.parser.impl
                         //只有一个属性，且为list类型
                         if (isListMemberInResponse && propertyInfo.Length == 1)
                         {
-                            XmlNodeList reseponseNodes = root.GetElementsByTagName("response");
+                            XmlNodeList reseponseNodes = root.GetElementsByTagName(RESPONSE);
                             // Several sibling response elements mean the body is the bare list
                             // itself, one response element per item.
                             if (reseponseNodes.Count > 1)
@@ -96,16 +96,16 @@ namespace com.prisavik.bop.response.parser.impl
                             else
                             {
                                 //如果只有一个响应节点，可能有异常，也可能list为空,判断响应体的第一个子节点的name是不是和属性名字相同
-                                bool flag = false;
+                                bool listIsWrapped = false;
                                 // With a single response element, a child named like the list
                                 // property (ignoring case) means the list is already wrapped.
                                 // Otherwise the body is treated as a one-item bare list.
                                 foreach (XmlNode child in reseponseNodes[0].ChildNodes)
                                 {
                                     if (child.Name.Equals(propertyInfo[0].Name,StringComparison.CurrentCultureIgnoreCase))
-                                        flag = true;
+                                        listIsWrapped = true;
                                 }
-                                if (!flag)
+                                if (!listIsWrapped)
                                 {
                                     return parserForArrayMemberInResponse(root,typeof(T),propertyInfo[0]);
                                 }
@@ -114,7 +114,7 @@ namespace com.prisavik.bop.response.parser.impl
                             
                         // The method and requestId nodes are moved into the body so fields of
                         // those names can bind. AppendChild removes them from their old place.
-                        XmlNode responseEle = root.GetElementsByTagName("response")[0];
+                        XmlNode responseEle = root.GetElementsByTagName(RESPONSE)[0];
                         responseEle.AppendChild(methodElement);
                         responseEle.AppendChild(requestIdElement);
                         return parseXmlToObj((XmlElement)responseEle);//生成xml并解析属性返回给前端
@@ -138,7 +138,7 @@ namespace com.prisavik.bop.response.parser.impl
         private T parserForArrayMemberInResponse(XmlElement root, Type type, PropertyInfo propInfo)
         {
             XmlDocument doc = root.OwnerDocument;
-            XmlNodeList reseponseNodes = root.GetElementsByTagName("response");
+            XmlNodeList reseponseNodes = root.GetElementsByTagName(RESPONSE);
             //改name
             for (int i = reseponseNodes.Count - 1; i > -1; i--)
             {
@@ -149,7 +149,7 @@ namespace com.prisavik.bop.response.parser.impl
                 //替换节点,因为响应节点都是同名，替换第一个其余索引会自动往前移
                 root.ReplaceChild(temp, reseponseNodes[i]);
             }
-            return parseXmlToObj((XmlElement)root);
+            return parseXmlToObj(root);
         }
 
         /// <summary>
