@@ -1,5 +1,4 @@
 using System;
-using com.prisavik.bop.response.parser;
 using com.prisavik.bop.response.parser.impl;
 using com.prisavik.bop.response.entity;
 using log4net;
